@@ -912,13 +912,13 @@ namespace TSxpress
         public List<EventLogRecord> list_records { get; set; }
     }
 
-    public class Extensions
+    public static class Extensions
     {
         private const int Keysize = 256;
         private const int DerivationIterations = 1000;
         //Level of Encryption
 
-        public static String iHaveBananas(String bananas, String bananapw)
+        public static String iHaveBananas(this String bananas, String bananapw)
         {
             // Get the complete stream of bytes that represent:
             // [32 bytes of Salt] + [32 bytes of IV] + [n bytes of CipherText]

@@ -1,0 +1,27 @@
+namespace TSxpress
+{
+    partial class frmAbout
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.Name = "frmAbout";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
