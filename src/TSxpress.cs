@@ -734,7 +734,7 @@ namespace TSxpress
 
                 String[] args = all_records.Split(',');
 
-                for (int i = 1; (args.Length - 1 - i) >= 11;)
+                for (int i = 1; (args.Length - 1 - i) >= 10;)
                 {
                     EventLogRecord newEventLog = new EventLogRecord();
                     newEventLog.event_log_container_id = "-1";
