@@ -13,9 +13,10 @@ namespace TSxpress.Tests
 
         public TestHome()
         {
-            Directory.CreateDirectory(Folder);
-            Environment.SetEnvironmentVariable("HOME", Folder);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, ".config"));
+            // HOME is a folder inside Folder: the program's "\\" paths make siblings of HOME, and those stay inside Folder too.
+            Directory.CreateDirectory(Path.Combine(Folder, "home"));
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(Folder, "home"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "home", ".config"));
         }
 
         public static string DataFile(string name)
