@@ -189,6 +189,13 @@ namespace TSxpress
             return insert("event_log_records", EVENT_RECORD_COLUMNS, valuesOf(record, EVENT_RECORD_COLUMNS));
         }
 
+        /// <summary>The events of this vehicle and unit (null matches any), by event date and time.</summary>
+        public EventLogRecord[] eventRecords_getAll(string vehicle_id, string unit_id)
+        {
+            return query<EventLogRecord>("SELECT * FROM event_log_records WHERE (@p0 IS NULL OR vehicle_id = @p0) AND (@p1 IS NULL OR unit_id = @p1) ORDER BY event_date, event_time, id",
+                vehicle_id, unit_id);
+        }
+
         private SQLiteConnection open()
         {
             SQLiteConnection connection = new SQLiteConnection(connectionString);

@@ -13,5 +13,34 @@ namespace TSxpress
         {
             InitializeComponent();
         }
+
+        private void frmEventLog_Load(object sender, EventArgs e)
+        {
+            lblTitle.Text = "Event Log - Vehicle: " + (DEFAULT_VEHICLE_ID ?? "All") + ", Belmera: " + (DEFAULT_UNIT_ID ?? "All");
+
+            try
+            {
+                DatabaseConnection db = new DatabaseConnection();
+
+                listviewEvents.BeginUpdate();
+                foreach (EventLogRecord record in db.eventRecords_getAll(DEFAULT_VEHICLE_ID, DEFAULT_UNIT_ID))
+                {
+                    listviewEvents.Items.Add(new ListViewItem(new string[] {
+                        record.event_date,
+                        record.event_time,
+                        record.event_type,
+                        record.event_info_1,
+                        record.event_info_2,
+                        record.event_info_3,
+                        record.event_info_4,
+                        record.crc_valid == 1 ? "Yes" : "No" }));
+                }
+                listviewEvents.EndUpdate();
+            }
+            catch
+            {
+                MessageBox.Show("ERROR: The event log could not be loaded.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
     }
 }
