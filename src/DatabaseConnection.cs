@@ -117,6 +117,35 @@ namespace TSxpress
             return query<VehicleType>("SELECT * FROM vehicle_types WHERE id = @p0", id).FirstOrDefault();
         }
 
+        public void vehicles_update(string id, string friendlyName, string vehicleTypeID)
+        {
+            using (SQLiteConnection connection = open())
+            {
+                command(connection, "UPDATE vehicles SET friendlyName = @p0, vehicleTypeID = @p1 WHERE id = @p2", friendlyName, vehicleTypeID, id).ExecuteNonQuery();
+            }
+        }
+
+        public void belmeras_update(string id, string friendlyName)
+        {
+            using (SQLiteConnection connection = open())
+            {
+                command(connection, "UPDATE belmeras SET friendlyName = @p0 WHERE id = @p1", friendlyName, id).ExecuteNonQuery();
+            }
+        }
+
+        public string vehicleTypes_insertNew(string name, string colour)
+        {
+            return insert("vehicle_types", VEHICLE_TYPE_COLUMNS, name, colour, "", "");
+        }
+
+        public void vehicleTypes_update(string id, string name, string colour)
+        {
+            using (SQLiteConnection connection = open())
+            {
+                command(connection, "UPDATE vehicle_types SET name = @p0, colour = @p1 WHERE id = @p2", name, colour, id).ExecuteNonQuery();
+            }
+        }
+
         /// <summary>
         /// The journeys of this Belmera in this vehicle with their header fields, ascending by file number;
         /// when onlyRecent, the RECENT_JOURNEY_LIMIT highest file numbers only.
