@@ -899,6 +899,7 @@ namespace TSxpress
         {
             frmBackupRestore frm = new frmBackupRestore();
             frm.ShowDialog();
+            TREE_VIEW_RELOAD_REQ = true;
         }
 
         private void lblLoading_Click(object sender, EventArgs e)
