@@ -168,6 +168,11 @@ namespace TSxpress
             }
         }
 
+        public List<JourneyRecord> journeyRecords_getByJourneyID(string journeyID)
+        {
+            return query<JourneyRecord>("SELECT * FROM journey_records WHERE journeyID = @p0 ORDER BY id", journeyID).ToList();
+        }
+
         public EventLogContainer eventContainer_getByFilename(string file_name)
         {
             return query<EventLogContainer>("SELECT * FROM event_log_containers WHERE file_name = @p0", file_name).FirstOrDefault();
