@@ -119,18 +119,12 @@ namespace TSxpress
 
         public void vehicles_update(string id, string friendlyName, string vehicleTypeID)
         {
-            using (SQLiteConnection connection = open())
-            {
-                command(connection, "UPDATE vehicles SET friendlyName = @p0, vehicleTypeID = @p1 WHERE id = @p2", friendlyName, vehicleTypeID, id).ExecuteNonQuery();
-            }
+            execute("UPDATE vehicles SET friendlyName = @p0, vehicleTypeID = @p1 WHERE id = @p2", friendlyName, vehicleTypeID, id);
         }
 
         public void belmeras_update(string id, string friendlyName)
         {
-            using (SQLiteConnection connection = open())
-            {
-                command(connection, "UPDATE belmeras SET friendlyName = @p0 WHERE id = @p1", friendlyName, id).ExecuteNonQuery();
-            }
+            execute("UPDATE belmeras SET friendlyName = @p0 WHERE id = @p1", friendlyName, id);
         }
 
         public string vehicleTypes_insertNew(string name, string colour)
@@ -140,10 +134,7 @@ namespace TSxpress
 
         public void vehicleTypes_update(string id, string name, string colour)
         {
-            using (SQLiteConnection connection = open())
-            {
-                command(connection, "UPDATE vehicle_types SET name = @p0, colour = @p1 WHERE id = @p2", name, colour, id).ExecuteNonQuery();
-            }
+            execute("UPDATE vehicle_types SET name = @p0, colour = @p1 WHERE id = @p2", name, colour, id);
         }
 
         /// <summary>
@@ -245,6 +236,14 @@ namespace TSxpress
                 cmd.Parameters.AddWithValue("@p" + i, parameters[i] ?? DBNull.Value);
             }
             return cmd;
+        }
+
+        private void execute(string sql, params object[] parameters)
+        {
+            using (SQLiteConnection connection = open())
+            {
+                command(connection, sql, parameters).ExecuteNonQuery();
+            }
         }
 
         private static string[] columnNames(string[] columns)

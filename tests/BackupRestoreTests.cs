@@ -11,7 +11,7 @@ namespace TSxpress.Tests
         {
             using (TestHome home = new TestHome())
             {
-                Assert.Equal("1", new DataImporter().importDataFromFile(TestHome.DataFile("TA12345_00001.csv"), false, false)[0]);
+                Assert.Equal("1", new DataImporter().importDataFromFile(TestHome.DataFile("TA12345_00002.csv"), false, false)[0]);
                 frmBackupRestore frm = new frmBackupRestore();
 
                 // Under Mono the backup into folder "backups" is the file "backups\<time>.tsbckup" next to that folder.
@@ -27,7 +27,7 @@ namespace TSxpress.Tests
 
                 DatabaseConnection db = new DatabaseConnection();
                 Vehicle vehicle = db.vehicles_getByID(false, "LORRY01");
-                Assert.Equal("TA12345_02-11-2026_1", db.journeys_getAllByBelmeraAndVehicle(db.belmeras_getByID(false, "TA12345"), vehicle, true).Single().computedFilename);
+                Assert.Equal("TA12345_02-11-2026_2", db.journeys_getAllByBelmeraAndVehicle(db.belmeras_getByID(false, "TA12345"), vehicle, true).Single().computedFilename);
             }
         }
 

@@ -11,7 +11,7 @@ namespace TSxpress.Tests
         {
             using (new TestHome())
             {
-                Assert.Equal("1", new DataImporter().importDataFromFile(TestHome.DataFile("TA12345_00001.csv"), false, false)[0]);
+                Assert.Equal("1", new DataImporter().importDataFromFile(TestHome.DataFile("TA12345_00002.csv"), false, false)[0]);
 
                 frmManageFleet frm = new frmManageFleet();
                 frm.Show();

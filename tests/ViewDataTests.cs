@@ -10,9 +10,7 @@ namespace TSxpress.Tests
 {
     public class ViewDataTests
     {
-        // TSxpress.Properties.Settings is internal to the program.
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(frmViewData).Assembly
-            .GetType("TSxpress.Properties.Settings").GetProperty("Default").GetValue(null);
+        private static readonly ApplicationSettingsBase Settings = Properties.Settings.Default;
 
         /// <summary>Imports the files and opens the view of all their journeys, newest first as frmMain lists them.</summary>
         private static frmViewData OpenViewData(params string[] files)
@@ -45,7 +43,7 @@ namespace TSxpress.Tests
         {
             using (new TestHome())
             {
-                frmViewData frm = OpenViewData("TA12345_00001.csv");
+                frmViewData frm = OpenViewData("TA12345_00002.csv");
 
                 Assert.Equal("tabGraph", Find<TabControl>(frm, "tabControlMain").SelectedTab.Name);
 
@@ -80,7 +78,7 @@ namespace TSxpress.Tests
                 Settings["openDataView"] = 3;
                 try
                 {
-                    frmViewData frm = OpenViewData("TA12345_00001.csv");
+                    frmViewData frm = OpenViewData("TA12345_00002.csv");
 
                     Assert.Equal("tabSummary", Find<TabControl>(frm, "tabControlMain").SelectedTab.Name);
                     Assert.Equal(40.1, Find<Chart>(frm, "chartMain").Series[0].Points[0].YValues[0], 1);
@@ -100,7 +98,7 @@ namespace TSxpress.Tests
         {
             using (TestHome home = new TestHome())
             {
-                frmViewData frm = OpenViewData("TA12345_00001.csv", "TA12345_00003.csv");
+                frmViewData frm = OpenViewData("TA12345_00002.csv", "TA12345_00004.csv");
                 Assert.Equal(7, Find<ListView>(frm, "listviewData").Items.Count);
                 Assert.Equal(7, Find<Chart>(frm, "chartMain").Series[0].Points.Count);
 
@@ -110,8 +108,8 @@ namespace TSxpress.Tests
                 Assert.Contains("Journey Start:,2026-11-02 08:00:00", lines);
                 Assert.Contains("Vehicle ID:,LORRY01 [LORRY01]", lines);
                 Assert.Contains("Belmera ID:,TA12345", lines);
-                Assert.Contains("File Number:,1", lines);
-                Assert.Contains("File Number:,3", lines);
+                Assert.Contains("File Number:,2", lines);
+                Assert.Contains("File Number:,4", lines);
                 Assert.Contains("1,YES,Front,-20,6.5,-5.3", lines);
                 Assert.Contains("1,YES,Door,00:15 (1%),24:55 (99%)", lines);
                 Assert.Contains("Y,02/11/2026 08:00:00,4.5,5.0,Active,Inactive, - , - ", lines);
