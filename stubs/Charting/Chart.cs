@@ -53,12 +53,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartAreaCollection : List<ChartArea>
     {
-        public ChartArea Add(string name)
-        {
-            ChartArea area = new ChartArea { Name = name };
-            Add(area);
-            return area;
-        }
     }
 
     public class SeriesCollection : List<Series>
