@@ -29,8 +29,8 @@ namespace TSxpress.Tests
                 Button sortByBelmera = (Button)frm.Controls.Find("btnSortByBelmera", true)[0];
                 sortByBelmera.PerformClick();
                 Assert.True(TestHome.WaitFor(() => tree.Nodes.Count == 1 && tree.Nodes[0].Text == "Belmera Devices"));
-                frm.intentional_exit = true;
                 frm.Close();
+                Assert.True(frm.IsDisposed);
             }
         }
     }

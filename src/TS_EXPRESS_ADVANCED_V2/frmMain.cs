@@ -107,6 +107,7 @@ namespace TSxpress
             {
                 if (intentional_exit == false)
                 {
+                    intentional_exit = true;
                     Application.Exit();
                 }
             }
