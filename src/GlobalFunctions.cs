@@ -13,6 +13,11 @@ namespace TSxpress
         public static PrivateFontCollection LoadCustomFont()
         {
             PrivateFontCollection fonts = new PrivateFontCollection();
+            // Mono's libgdiplus gives no metrics for a private font, so under Mono the title keeps its designer font.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                return fonts;
+            }
             byte[] fontData = Properties.Resources.ASTERA_v2;
             IntPtr fontPtr = Marshal.AllocCoTaskMem(fontData.Length);
             Marshal.Copy(fontData, 0, fontPtr, fontData.Length);
