@@ -60,9 +60,9 @@ namespace TSxpress
                     if (MAIN_JOURNEY.isChannelEnabled(j + 1))
                     {
                         ch_name = MAIN_JOURNEY.getChannelName(j + 1);
-                        ch_min = Convert.ToString(Math.Round(MAIN_JOURNEY.arr_channel_min[j], 1));
-                        ch_max = Convert.ToString(Math.Round(MAIN_JOURNEY.arr_channel_max[j], 1));
-                        ch_avg = Convert.ToString(Math.Round(MAIN_JOURNEY.arr_channel_avg[j], 1));
+                        ch_min = Convert.ToString(Math.Round(MAIN_JOURNEY.arr_channel_min[j], 1), CultureInfo.InvariantCulture);
+                        ch_max = Convert.ToString(Math.Round(MAIN_JOURNEY.arr_channel_max[j], 1), CultureInfo.InvariantCulture);
+                        ch_avg = Convert.ToString(Math.Round(MAIN_JOURNEY.arr_channel_avg[j], 1), CultureInfo.InvariantCulture);
                     }
 
                     lines.Add(string.Join(",", new string[] { ch_num, ch_enable, ch_name, ch_min, ch_max, ch_avg }));
@@ -157,7 +157,7 @@ namespace TSxpress
                                                       NumberStyles.AllowParentheses | NumberStyles.AllowDecimalPoint |
                                                       NumberStyles.AllowExponent;
 
-                                lines_row.Add(double.Parse(item.arr_channel_data[j], styles, NumberFormatInfo.InvariantInfo).ToString("0.0"));
+                                lines_row.Add(double.Parse(item.arr_channel_data[j], styles, NumberFormatInfo.InvariantInfo).ToString("0.0", CultureInfo.InvariantCulture));
                             }
                         }
 

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -69,6 +72,47 @@ namespace TSxpress.Tests
             }
         }
 
+        /// <summary>Runs the action with the thread's culture set to the named one.</summary>
+        private static void InCulture(string name, Action action)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void SummaryFiguresReadTheSameInAnyCultureAndStayAtZeroWithoutRecords()
+        {
+            using (new TestHome())
+            {
+                OpenViewData("TA12345_00002.csv").Close();
+                DatabaseConnection db = new DatabaseConnection();
+                Journey journey = db.journeys_getAllByBelmeraAndVehicle(db.belmeras_getByID(false, "TA12345"), db.vehicles_getByID(false, "LORRY01"), true)[0];
+                journey.list_records = db.journeyRecords_getByJourneyID(journey.id);
+                Journies journies = new Journies();
+                journies.setJourneyList(new List<Journey> { journey });
+
+                // ru-RU has a decimal comma and its own text for NaN.
+                InCulture("ru-RU", () =>
+                {
+                    journies.calculateAllViewDataFigures(new DateTime(2026, 11, 2, 8, 0, 0).ToOADate(), new DateTime(2026, 11, 2, 8, 15, 0).ToOADate());
+                    Assert.Equal("00:05 (33.3%)", journies.arr_switch_active[0]);
+
+                    // Between records 2 and 3.
+                    journies.calculateAllViewDataFigures(new DateTime(2026, 11, 2, 8, 6, 0).ToOADate(), new DateTime(2026, 11, 2, 8, 9, 0).ToOADate());
+                    Assert.Equal(new[] { 0.0, 0.0, 0.0 }, new[] { journies.arr_channel_min[0], journies.arr_channel_max[0], journies.arr_channel_avg[0] });
+                    Assert.Equal("00:00 (0%)", journies.arr_switch_active[0]);
+                });
+            }
+        }
+
         [Fact]
         public void FahrenheitUnitsAndSummaryFirstFromSettings()
         {
@@ -103,7 +147,8 @@ namespace TSxpress.Tests
                 Assert.Equal(7, Find<Chart>(frm, "chartMain").Series[0].Points.Count);
 
                 string file = Path.Combine(home.Folder, "export.csv");
-                Assert.Equal(1, frm.exportToCSV(file));
+                // A decimal comma must not split the figures into more columns.
+                InCulture("fr-FR", () => Assert.Equal(1, frm.exportToCSV(file)));
                 string[] lines = File.ReadAllLines(file);
                 Assert.Contains("Journey Start:,2026-11-02 08:00:00", lines);
                 Assert.Contains("Vehicle ID:,LORRY01 [LORRY01]", lines);

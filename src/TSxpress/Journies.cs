@@ -301,9 +301,12 @@ namespace TSxpress
                                         }
                                     }
 
-                                    arr_channel_min[i] = minTemp;
-                                    arr_channel_max[i] = maxTemp;
-                                    arr_channel_avg[i] = avgTemp / recordCount;
+                                    if (recordCount > 0)
+                                    {
+                                        arr_channel_min[i] = minTemp;
+                                        arr_channel_max[i] = maxTemp;
+                                        arr_channel_avg[i] = avgTemp / recordCount;
+                                    }
                                 }
                                 else
                                 {
@@ -422,7 +425,7 @@ namespace TSxpress
 
                                         double minsLeft1 = hoursOnTotal - (onHrs * 60);
                                         double minsLeft2 = hoursOffTotal - (offHrs * 60);
-                                        if (onPercent.ToString() == "NaN")
+                                        if (onPercent.ToString(CultureInfo.InvariantCulture) == "NaN")
                                         {
                                             onPercent = 0;
                                             offPercent = 0;
@@ -430,8 +433,8 @@ namespace TSxpress
 
 
 
-                                        arr_switch_active[i] = Math.Truncate(onHrs).ToString("00") + ":" + Math.Truncate(minsLeft1).ToString("00") + " (" + onPercent.ToString() + "%)";
-                                        arr_switch_inactive[i] = Math.Truncate(offHrs).ToString("00") + ":" + Math.Truncate(minsLeft2).ToString("00") + " (" + offPercent.ToString() + "%)";
+                                        arr_switch_active[i] = Math.Truncate(onHrs).ToString("00") + ":" + Math.Truncate(minsLeft1).ToString("00") + " (" + onPercent.ToString(CultureInfo.InvariantCulture) + "%)";
+                                        arr_switch_inactive[i] = Math.Truncate(offHrs).ToString("00") + ":" + Math.Truncate(minsLeft2).ToString("00") + " (" + offPercent.ToString(CultureInfo.InvariantCulture) + "%)";
 
 
                                     }
