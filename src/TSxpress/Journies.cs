@@ -425,7 +425,7 @@ namespace TSxpress
 
                                         double minsLeft1 = hoursOnTotal - (onHrs * 60);
                                         double minsLeft2 = hoursOffTotal - (offHrs * 60);
-                                        if (onPercent.ToString(CultureInfo.InvariantCulture) == "NaN")
+                                        if (double.IsNaN(onPercent))
                                         {
                                             onPercent = 0;
                                             offPercent = 0;
