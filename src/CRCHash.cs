@@ -142,7 +142,7 @@ namespace TSxpress
                 CRCDataContainer container = new CRCDataContainer(data);
 
                 // Hash the Container
-                string hash = this.HashDataContainer(this.getBananaKey(), container);
+                string hash = this.HashDataContainer(this.getCRCKey(), container);
 
                 // DEBUG: print the hash
                 System.Diagnostics.Debug.WriteLine("RECORD CRC HASH RESULT: " + hash);
@@ -264,7 +264,7 @@ namespace TSxpress
                 CRCDataContainer container = new CRCDataContainer(data);
 
                 // Hash the Container
-                string hash = this.HashDataContainer(this.getBananaKey(), container);
+                string hash = this.HashDataContainer(this.getCRCKey(), container);
 
                 // DEBUG: print the hash
                 System.Diagnostics.Debug.WriteLine("DAY RECORD CRC HASH RESULT: " + hash);
@@ -337,7 +337,7 @@ namespace TSxpress
                 CRCDataContainer container = new CRCDataContainer(data);
 
                 // Hash the Container
-                string hash = this.HashDataContainer(this.getBananaKey(), container);
+                string hash = this.HashDataContainer(this.getCRCKey(), container);
 
                 // DEBUG: print the hash
                 System.Diagnostics.Debug.WriteLine("EVENT RECORD CRC HASH RESULT: " + hash);
@@ -369,7 +369,7 @@ namespace TSxpress
                 CRCDataContainer container = new CRCDataContainer(data);
 
                 // Hash the Container
-                string hash = this.HashDataContainer(this.getBananaKey(), container);
+                string hash = this.HashDataContainer(this.getCRCKey(), container);
 
                 // DEBUG: print the hash
                 System.Diagnostics.Debug.WriteLine("EVENT CONTAINER CRC HASH RESULT: " + hash);
@@ -384,9 +384,9 @@ namespace TSxpress
             return return_value;
         }
 
-        public uint getBananaKey()
+        public uint getCRCKey()
         {
-            return Convert.ToUInt32(GlobalFunctions.getMyBananast().iHaveBananas(Extensions.bananaenc(GlobalFunctions.bananaencu())),16);
+            return Convert.ToUInt32(GlobalFunctions.getEncryptedCRCKey().decrypt(Extensions.md5Hex(GlobalFunctions.getCRCKeyPassphrase())),16);
         }
 
         public string OnOffToBin(string value)

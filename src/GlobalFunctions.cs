@@ -60,13 +60,13 @@ namespace TSxpress
             return celcius * 9 / 5 + 32;
         }
 
-        // The CRC key, encrypted: [32 bytes salt][32 bytes IV][cipher text], see Extensions.iHaveBananas.
-        public static string getMyBananast()
+        // The CRC key, encrypted: [32 bytes salt][32 bytes IV][cipher text], see Extensions.decrypt.
+        public static string getEncryptedCRCKey()
         {
             return "TQjMSfgQ1m+6d3oTgmunkVDpI79YherU1x/1naj6MaYCq5shJsKFVAP63k2TE3RqAUf4ski9UCYnNGExCX6vGSnzv1VIPPWhTr6vl1+k3HWxGTeKzliE4eLcfkEBd1RV";
         }
 
-        public static string bananaencu()
+        public static string getCRCKeyPassphrase()
         {
             return "TSxpress Advance";
         }

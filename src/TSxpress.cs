@@ -918,43 +918,43 @@ namespace TSxpress
         private const int DerivationIterations = 1000;
         //Level of Encryption
 
-        public static String iHaveBananas(this String bananas, String bananapw)
+        public static String decrypt(this String cipherText, String password)
         {
             // Get the complete stream of bytes that represent:
             // [32 bytes of Salt] + [32 bytes of IV] + [n bytes of CipherText]
-            byte[] bananacalc = Convert.FromBase64String(bananas);
+            byte[] allBytes = Convert.FromBase64String(cipherText);
 
             // Seperate Salt, IV and Actual Cipher:
             // [32 bytes of Salt] + [32 bytes of IV] + [n bytes of CipherText]
-            byte[] salt = bananacalc.Take(32).ToArray();
-            byte[] iv = bananacalc.Skip(32).Take(32).ToArray();
-            byte[] monkeycode = bananacalc.Skip(64).Take(bananacalc.Length - 64).ToArray();
+            byte[] salt = allBytes.Take(32).ToArray();
+            byte[] iv = allBytes.Skip(32).Take(32).ToArray();
+            byte[] cipherTextBytes = allBytes.Skip(64).Take(allBytes.Length - 64).ToArray();
 
             //Process for decryption
-            using (Rfc2898DeriveBytes burnt_toast = new Rfc2898DeriveBytes(bananapw, salt, DerivationIterations))
+            using (Rfc2898DeriveBytes derivedBytes = new Rfc2898DeriveBytes(password, salt, DerivationIterations))
             {
-                byte[] key = burnt_toast.GetBytes(Keysize / 8);
+                byte[] key = derivedBytes.GetBytes(Keysize / 8);
 
                 //Represents a collection of keys with cryptographic services
-                using (RijndaelManaged my_stupid_royal_jelly = new RijndaelManaged())
+                using (RijndaelManaged rijndael = new RijndaelManaged())
                 {
-                    my_stupid_royal_jelly.BlockSize = Keysize;
-                    my_stupid_royal_jelly.Mode = CipherMode.CBC;
-                    my_stupid_royal_jelly.Padding = PaddingMode.PKCS7;
+                    rijndael.BlockSize = Keysize;
+                    rijndael.Mode = CipherMode.CBC;
+                    rijndael.Padding = PaddingMode.PKCS7;
 
-                    using (ICryptoTransform trixies_chocolate_covered_frozen_bananas = my_stupid_royal_jelly.CreateDecryptor(key, iv))
+                    using (ICryptoTransform decryptor = rijndael.CreateDecryptor(key, iv))
                     {
-                        using (MemoryStream monkeys_favorite_frozen_chocolate_swirl_bananas = new MemoryStream(monkeycode))
+                        using (MemoryStream memoryStream = new MemoryStream(cipherTextBytes))
                         {
-                            using (CryptoStream monkey_made_doughnuts = new CryptoStream(monkeys_favorite_frozen_chocolate_swirl_bananas, trixies_chocolate_covered_frozen_bananas, CryptoStreamMode.Read))
+                            using (CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
                             {
-                                byte[] banana_bread_chips = new byte[monkeycode.Length];
-                                int screamingmonkeydecrypt = monkey_made_doughnuts.Read(banana_bread_chips, 0, banana_bread_chips.Length);
+                                byte[] plainTextBytes = new byte[cipherTextBytes.Length];
+                                int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
 
-                                monkeys_favorite_frozen_chocolate_swirl_bananas.Close();
-                                monkey_made_doughnuts.Close();
+                                memoryStream.Close();
+                                cryptoStream.Close();
 
-                                return Encoding.UTF8.GetString(banana_bread_chips, 0, screamingmonkeydecrypt);
+                                return Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
                             }
                         }
                     }
@@ -964,31 +964,31 @@ namespace TSxpress
 
 
         // This is used for a random 32 bytes.
-        private static byte[] moreBananas()
+        private static byte[] random32Bytes()
         {
             byte[] buffer = new byte[32];
-            using (RNGCryptoServiceProvider squiss = new RNGCryptoServiceProvider())
+            using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
             {
-                squiss.GetBytes(buffer);
+                rng.GetBytes(buffer);
             }
             return buffer;
         }
 
-        public static string bananaenc(string s)
+        public static string md5Hex(string s)
         {
-            using (MD5 bambam = MD5.Create())
+            using (MD5 md5 = MD5.Create())
             {
-                byte[] bfred = Encoding.ASCII.GetBytes(s);
-                byte[] teapebbles = bambam.ComputeHash(bfred);
+                byte[] inputBytes = Encoding.ASCII.GetBytes(s);
+                byte[] hashBytes = md5.ComputeHash(inputBytes);
 
                 // Build the lowercase hex string of the hash
-                StringBuilder barney = new StringBuilder();
-                for (int i = 0; i < teapebbles.Length; i++)
+                StringBuilder hex = new StringBuilder();
+                for (int i = 0; i < hashBytes.Length; i++)
                 {
-                    barney.Append(teapebbles[i].ToString("X2").ToLower());
+                    hex.Append(hashBytes[i].ToString("X2").ToLower());
                 }
 
-                return barney.ToString();
+                return hex.ToString();
             }
         }
     }
