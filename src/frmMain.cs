@@ -32,17 +32,17 @@ namespace TSxpress
         {
             InitializeComponent();
 
-            FormClosing += Form1_FormClosing;
-            Shown += Form1_Shown;
+            FormClosing += frmMain_FormClosing;
+            Shown += frmMain_Shown;
 
-            Resize += Form1_OnResizeEnd;
+            Resize += frmMain_Resize;
 
             listviewMain.ColumnClick += listviewMain_ColumnClick;
             listviewMain.DoubleClick += listviewMain_DoubleClick;
             listviewMain.KeyUp += listviewMain_KeyUp;
             listviewMain.MouseMove += listviewMain_MouseMove;
             listviewMain.MouseLeave += listviewMain_MouseLeave;
-            MouseMove += groupBox1_MouseMove;
+            MouseMove += frmMain_MouseMove;
 
             lvwColumnSorter = new ListViewColumnSorter();
             this.listviewMain.ListViewItemSorter = lvwColumnSorter;
@@ -54,7 +54,7 @@ namespace TSxpress
             {
                 imageLogo.Location = new Point(ClientSize.Width - (imageLogo.Size.Width + 12), imageLogo.Location.Y);
 
-                btnExit.Location = new Point(ClientSize.Width - btnExit.Size.Width, btnExit.Location.Y);
+                btnAbout.Location = new Point(ClientSize.Width - btnAbout.Size.Width, btnAbout.Location.Y);
 
                 groupBox1.Size = new Size(groupBox1.Size.Width, ClientSize.Height - groupBox1.Location.Y - 12);
 
@@ -91,17 +91,17 @@ namespace TSxpress
             catch { }
         }
 
-        private void Form1_OnResizeEnd(object sender, EventArgs e)
+        private void frmMain_Resize(object sender, EventArgs e)
         {
             redrawUI();
         }
 
-        private void Form1_Shown(object sender, EventArgs e)
+        private void frmMain_Shown(object sender, EventArgs e)
         {
             redrawUI();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -114,14 +114,14 @@ namespace TSxpress
             catch { }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             try
             {
                 btnImportData.FlatAppearance.BorderSize = 0;
                 btnManageFleet.FlatAppearance.BorderSize = 0;
                 btnSettings.FlatAppearance.BorderSize = 0;
-                btnExit.FlatAppearance.BorderSize = 0;
+                btnAbout.FlatAppearance.BorderSize = 0;
                 btnBackupRestore.FlatAppearance.BorderSize = 0;
                 btnMenuEventLog.FlatAppearance.BorderSize = 0;
 
@@ -140,7 +140,7 @@ namespace TSxpress
             worker_thread.Start();
         }
 
-        private void btnExit_Click(object sender, EventArgs e)
+        private void btnAbout_Click(object sender, EventArgs e)
         {
             frmAbout frm = new frmAbout();
 
@@ -344,11 +344,8 @@ namespace TSxpress
 
                         List<ListViewItem> lvi = new List<ListViewItem>();
 
-                        Belmera td = JOURNEY_DATA_BELMERA;
-                        Vehicle v = JOURNEY_DATA_VEHICLE;
-
                         DatabaseConnection db = new DatabaseConnection();
-                        Journey[] journeys = db.journeys_getAllByBelmeraAndVehicle(td, v, JOURNEY_DATA_RELOAD_LIMIT);
+                        Journey[] journeys = db.journeys_getAllByBelmeraAndVehicle(JOURNEY_DATA_BELMERA, JOURNEY_DATA_VEHICLE, JOURNEY_DATA_RELOAD_LIMIT);
 
                         int last_file_number = 1;
                         DateTime last_file_date = DateTime.Parse("1970-01-01 00:00:01", System.Globalization.CultureInfo.InvariantCulture);
@@ -381,14 +378,14 @@ namespace TSxpress
                                 { }
                             }
 
-                            Boolean oos = false;
+                            Boolean outOfSequence = false;
 
                             DateTime date_start = DateTime.Parse(journey.dateStart + " " + journey.timeStart, System.Globalization.CultureInfo.InvariantCulture);
 
                             if (last_file_date > date_start)
                             {
                                 System.Diagnostics.Debug.WriteLine("OUT OF SEQUENCE");
-                                oos = true;
+                                outOfSequence = true;
                             }
                             else
                             {
@@ -418,7 +415,7 @@ namespace TSxpress
                                 new_lvi2.SubItems[7].ForeColor = System.Drawing.Color.Black;
                             }
 
-                            if (oos == true)
+                            if (outOfSequence == true)
                             {
                                 for (int j = 0; j < new_lvi2.SubItems.Count; j++)
                                 {
@@ -792,9 +789,9 @@ namespace TSxpress
             catch { }
         }
 
-        private void chbLoadAllData_CheckedChanged(object sender, EventArgs e)
+        private void chbLoadRecentOnly_CheckedChanged(object sender, EventArgs e)
         {
-            JOURNEY_DATA_RELOAD_LIMIT = chbLoadAllData.Checked;
+            JOURNEY_DATA_RELOAD_LIMIT = chbLoadRecentOnly.Checked;
             treeMainNodeSelect();
         }
 
@@ -908,7 +905,7 @@ namespace TSxpress
 
         }
 
-        private void groupBox1_MouseMove(object sender, MouseEventArgs e)
+        private void frmMain_MouseMove(object sender, MouseEventArgs e)
         {
 
         }
