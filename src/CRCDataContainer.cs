@@ -11,7 +11,6 @@ namespace TSxpress
         
         public CRCDataContainer(List<Object> dataToContain)
         {
-            this.data = new List<Object>();
             this.data = dataToContain;
         }
 

@@ -65,9 +65,7 @@ namespace TSxpress
 
         private string formatHex(ushort value)
         {
-            string return_value = value.ToString("X4");
-
-            return return_value;
+            return value.ToString("X4");
         }
 
         public string ComputeLogRecordCRC(Journey journey, JourneyRecord record)
@@ -83,11 +81,11 @@ namespace TSxpress
                     , System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
                 data.Add(Convert.ToUInt32(dateTimeOffsetRecord.ToUnixTimeSeconds())); // 4 bytes
                 data.Add(Convert.ToUInt32(record.day_record_index, 16)); // 4 bytes
-                data.Add(StringToBytes(record.arr_alarm_data[7] + record.arr_alarm_data[6] + record.arr_alarm_data[5]
+                data.Add(BitStringToByte(record.arr_alarm_data[7] + record.arr_alarm_data[6] + record.arr_alarm_data[5]
                     + record.arr_alarm_data[4] + record.arr_alarm_data[3] + record.arr_alarm_data[2]
                     + record.arr_alarm_data[1] + record.arr_alarm_data[0]));
-                data.Add(StringToBytes("0000000" + record.humidity_alarm_state));
-                data.Add(StringToBytes(record.arr_switch_data[6] + record.arr_switch_data[5] + record.arr_switch_data[4]
+                data.Add(BitStringToByte("0000000" + record.humidity_alarm_state));
+                data.Add(BitStringToByte(record.arr_switch_data[6] + record.arr_switch_data[5] + record.arr_switch_data[4]
                     + record.arr_switch_data[3] + record.arr_switch_data[2] + record.arr_switch_data[1]
                     + record.arr_switch_data[0] + record.general_alarm_flag));
                 data.Add((byte)0xff); //1 byte
@@ -192,7 +190,7 @@ namespace TSxpress
                 {
                     if (journey.vehicle_id.Length > i)
                     {
-                        data.Add(((byte)Convert.ToChar(journey.vehicle_id[i]))); //8X1 bytes
+                        data.Add((byte)journey.vehicle_id[i]); //8X1 bytes
                     }
                     else
                     {
@@ -206,7 +204,7 @@ namespace TSxpress
                 {
                     if (journey.fw_revision.Length > i)
                     {
-                        data.Add(((byte)Convert.ToChar(journey.fw_revision[i])));
+                        data.Add((byte)journey.fw_revision[i]);
                     }
                     else
                     {
@@ -216,7 +214,7 @@ namespace TSxpress
                 
                 data.Add(Convert.ToBoolean(Convert.ToInt32(journey.recording_active))); 
                 data.Add(Convert.ToBoolean(Convert.ToInt32(journey.humidity_enable)));
-                data.Add(StringToBytes(OnOffToBin(journey.arr_channel_enable[7]) + OnOffToBin(journey.arr_channel_enable[6]) + OnOffToBin(journey.arr_channel_enable[5]) + OnOffToBin(journey.arr_channel_enable[4]) +
+                data.Add(BitStringToByte(OnOffToBin(journey.arr_channel_enable[7]) + OnOffToBin(journey.arr_channel_enable[6]) + OnOffToBin(journey.arr_channel_enable[5]) + OnOffToBin(journey.arr_channel_enable[4]) +
                     OnOffToBin(journey.arr_channel_enable[3]) + OnOffToBin(journey.arr_channel_enable[2]) + OnOffToBin(journey.arr_channel_enable[1]) + OnOffToBin(journey.arr_channel_enable[0])));       
                 for (int j = 0; j < 8; j++)
                 {
@@ -225,7 +223,7 @@ namespace TSxpress
                     {
                         if (tempChannelName.Length > i)
                         {
-                            data.Add(((byte)Convert.ToChar(tempChannelName[i]))); //8x8 bytes
+                            data.Add((byte)tempChannelName[i]); //8x8 bytes
                         }
                         else
                         {
@@ -244,7 +242,7 @@ namespace TSxpress
                 data.Add((byte)0xff);
 
 
-                data.Add(StringToBytes(OnOffToBin(journey.arr_switch_enable[6]) + OnOffToBin(journey.arr_switch_enable[5]) + OnOffToBin(journey.arr_switch_enable[4]) + OnOffToBin(journey.arr_switch_enable[3])
+                data.Add(BitStringToByte(OnOffToBin(journey.arr_switch_enable[6]) + OnOffToBin(journey.arr_switch_enable[5]) + OnOffToBin(journey.arr_switch_enable[4]) + OnOffToBin(journey.arr_switch_enable[3])
                     + OnOffToBin(journey.arr_switch_enable[2]) + OnOffToBin(journey.arr_switch_enable[1])
                     + OnOffToBin(journey.arr_switch_enable[0]) + OnOffToBin(journey.external_alarm_control))); //1 byte
 
@@ -293,7 +291,7 @@ namespace TSxpress
                 for (int i = 0; i < 8; i++)
                 {
                     if (record.vehicle_id.Length > i)
-                        data.Add(((byte)Convert.ToChar(record.vehicle_id[i]))); //8X1 bytes
+                        data.Add((byte)record.vehicle_id[i]); //8X1 bytes
                     else
                         data.Add((byte)(0xFF)); //1 bytes
                 }
@@ -311,7 +309,7 @@ namespace TSxpress
                 }
                 else
                 {
-                    data.Add(Convert.ToUInt32(Convert.ToUInt32(0))); // 4 bytes
+                    data.Add(Convert.ToUInt32(0)); // 4 bytes
                     for (int i = 0; i < 4; i++)
                     {
                         data.Add((byte)(0xFF));
@@ -398,12 +396,12 @@ namespace TSxpress
             return "0";
         }
 
-        public static byte StringToBytes(string bitString)
+        public static byte BitStringToByte(string bitString)
         {
-            byte[] Bytes = Enumerable.Range(0, bitString.Length / 8)
+            byte[] bytes = Enumerable.Range(0, bitString.Length / 8)
                     .Select(pos => Convert.ToByte(bitString.Substring(pos * 8, 8), 2))
                      .ToArray();
-            return Bytes[0];
+            return bytes[0];
         }
     }
 }
