@@ -386,21 +386,21 @@ namespace TSxpress
                                             firstRun = false;
                                         }
 
-                                        double hoursOnTotal = persistentOnTime.TotalMinutes;
-                                        double hoursOffTotal = persistentOffTime.TotalMinutes;
-                                        double hoursTotalTotal = persistentTotalTime.TotalMinutes;
+                                        double minutesOn = persistentOnTime.TotalMinutes;
+                                        double minutesOff = persistentOffTime.TotalMinutes;
+                                        double minutesTotal = persistentTotalTime.TotalMinutes;
 
                                         //Calculate On/OFF percentages
-                                        double onPercent = Math.Round((hoursOnTotal / (hoursTotalTotal)) * 100, 1);
+                                        double onPercent = Math.Round((minutesOn / (minutesTotal)) * 100, 1);
                                         double offPercent = Math.Round((100 - onPercent), 1);
 
                                         //Calculate String
-                                        double onHrs = Math.Floor(hoursOnTotal / 60);
-                                        double offHrs = Math.Floor(hoursOffTotal / 60);
-                                        double totHrs = Math.Floor(hoursTotalTotal / 60);
+                                        double onHrs = Math.Floor(minutesOn / 60);
+                                        double offHrs = Math.Floor(minutesOff / 60);
+                                        double totHrs = Math.Floor(minutesTotal / 60);
 
-                                        double minsLeft1 = hoursOnTotal - (onHrs * 60);
-                                        double minsLeft2 = hoursOffTotal - (offHrs * 60);
+                                        double minsLeft1 = minutesOn - (onHrs * 60);
+                                        double minsLeft2 = minutesOff - (offHrs * 60);
                                         if (double.IsNaN(onPercent))
                                         {
                                             onPercent = 0;

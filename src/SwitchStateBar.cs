@@ -140,10 +140,10 @@ namespace TSxpress
                             JourneyRecord record = MAIN_JOURNEY.list_records[i];
                             DateTime recordDate = DateTime.Parse(record.record_date + " " + record.record_time, CultureInfo.InvariantCulture);
 
-                            DateTime ODTDate = DateTime.Parse(oldRecord.record_date + " " + oldRecord.record_time, CultureInfo.InvariantCulture);
+                            DateTime oldRecordDate = DateTime.Parse(oldRecord.record_date + " " + oldRecord.record_time, CultureInfo.InvariantCulture);
 
 
-                            TimeSpan duration = recordDate - ODTDate;
+                            TimeSpan duration = recordDate - oldRecordDate;
 
 
                             double recordWPos = 0;

@@ -215,7 +215,7 @@ namespace TSxpress
 
         public String[] importNewData(String all_records, String[] configArgs)
         {
-            String[] returnArray = { "resutCode", "dateStart", "dateEnd" };
+            String[] returnArray = { "resultCode", "dateStart", "dateEnd" };
 
             try
             {
@@ -350,9 +350,9 @@ namespace TSxpress
                 }
 
                 // Ensure the file will have a unique date/time when recorded, and does not yet exist in the db.
-                String[] a = all_data[0].record_date.Split('-');
+                String[] dateParts = all_data[0].record_date.Split('-');
 
-                String finalFilename = newJourney.unit_id + "_" + a[2] + "-" + a[1] + "-" + a[0] + "_" + newJourney.file_number; 
+                String finalFilename = newJourney.unit_id + "_" + dateParts[2] + "-" + dateParts[1] + "-" + dateParts[0] + "_" + newJourney.file_number; 
 
                 // CHECK THE DATE/TIME.
                 bool fileExists = connection.journeys_checkJourneyExists(finalFilename);
@@ -387,12 +387,12 @@ namespace TSxpress
                 // Then check the main file.
                 bool fileCRCFailure = false;
 
-                CRCHash challcHasher = new CRCHash();
-                String challc_result = challcHasher.ComputeDayRecordCRC(newJourney);
+                CRCHash fileHasher = new CRCHash();
+                String fileResult = fileHasher.ComputeDayRecordCRC(newJourney);
 
-                System.Diagnostics.Debug.WriteLine("FILE CRC RESULT: " + newJourney.crc_1 + " / " + challc_result);
+                System.Diagnostics.Debug.WriteLine("FILE CRC RESULT: " + newJourney.crc_1 + " / " + fileResult);
 
-                if (challc_result == newJourney.crc_1.Replace("0x", ""))
+                if (fileResult == newJourney.crc_1.Replace("0x", ""))
                 {
                     fileCRCFailure = false; 
                 }
@@ -707,7 +707,7 @@ namespace TSxpress
 
         public String[] importNewEventsData(String all_records, String[] configArgs, String summaryData, String filename)
         {
-            String[] returnArray = { "resutCode" };
+            String[] returnArray = { "resultCode" };
             bool crcPassed = true;
 
             try
