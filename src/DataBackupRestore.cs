@@ -54,11 +54,9 @@ namespace TSxpress
                     System.IO.File.Move(destPath, destPath.Replace("tsxpress.db", backupTime.ToString("yyyy-MM-dd_HH-mm-ss") + ".tsbckup"));
                 }
                 
-                string sourcePath = backupFilename;
-
                 // To copy a file to another location and 
                 // overwrite the destination file if it already exists.
-                System.IO.File.Copy(sourcePath, destPath, true);
+                System.IO.File.Copy(backupFilename, destPath, true);
 
 
                 return true;

@@ -544,10 +544,9 @@ namespace TSxpress
                     Directory.CreateDirectory(appFolder);
                 }
 
-                string sourceFile = filename;
                 string destinationFile = System.IO.Path.Combine(appFolder, System.IO.Path.GetFileName(filename));
 
-                System.IO.File.Copy(sourceFile, destinationFile, false);
+                System.IO.File.Copy(filename, destinationFile, false);
             }
             catch (Exception ex)
             {
