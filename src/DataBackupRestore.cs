@@ -51,7 +51,8 @@ namespace TSxpress
                 if (System.IO.File.Exists(destPath))
                 {
                     DateTime backupTime = DateTime.Now;
-                    System.IO.File.Move(destPath, destPath.Replace("tsxpress.db", backupTime.ToString("yyyy-MM-dd_HH-mm-ss") + ".tsbckup"));
+                    // Copied, not moved: if the restore below fails, the current database stays in place.
+                    System.IO.File.Copy(destPath, destPath.Replace("tsxpress.db", backupTime.ToString("yyyy-MM-dd_HH-mm-ss") + ".tsbckup"));
                 }
                 
                 // To copy a file to another location and 

@@ -21,7 +21,7 @@ namespace TSxpress.Tests
                 Assert.True(frm.wipe());
                 Assert.Empty(new DatabaseConnection().vehicles_getAll(false, null));
 
-                // Wipe and restore both move the current database aside under a name of the time to the second.
+                // Wipe and restore both set the current database aside under a name of the time to the second.
                 System.Threading.Thread.Sleep(1000);
                 Assert.True(frm.restore(backupFile));
 
