@@ -54,6 +54,7 @@ namespace TSxpress
         {
             journeyList = new List<Journey>();
             journeyList.AddRange(list);
+            list_records = new List<JourneyRecord>();
 
             initialiseEverything();
         }

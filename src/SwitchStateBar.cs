@@ -49,7 +49,7 @@ namespace TSxpress
                         //Find the record at or before the start of the graph. If none is found display an empty image
 
                         int procRecordIndex = -1;
-                        double lowestTimeDiff = 99999;
+                        double lowestTimeDiff = double.MaxValue;
                         for (int i = 0; i < MAIN_JOURNEY.list_records.Count; i++)
                         {
                             JourneyRecord record = MAIN_JOURNEY.list_records[i];
@@ -65,6 +65,7 @@ namespace TSxpress
                                 if (timeDiff.TotalMinutes < lowestTimeDiff)
                                 {
                                     procRecordIndex = i;
+                                    lowestTimeDiff = timeDiff.TotalMinutes;
                                 }
                             }
                         }
@@ -94,10 +95,15 @@ namespace TSxpress
 
                             Color recordColour = Color.Black;
 
-                            JourneyRecord nextRecord = MAIN_JOURNEY.list_records[procRecordIndex+1];
-                            DateTime nextRecordDate = DateTime.Parse(nextRecord.record_date + " " + nextRecord.record_time, CultureInfo.InvariantCulture);
+                            //The last record's state lasts to the end of the graph
+                            recordWPos = width;
+                            if (procRecordIndex + 1 < MAIN_JOURNEY.list_records.Count)
+                            {
+                                JourneyRecord nextRecord = MAIN_JOURNEY.list_records[procRecordIndex+1];
+                                DateTime nextRecordDate = DateTime.Parse(nextRecord.record_date + " " + nextRecord.record_time, CultureInfo.InvariantCulture);
 
-                            recordWPos = (nextRecordDate - MIN_DATE).TotalMinutes * minuteWidthRatio;
+                                recordWPos = (nextRecordDate - MIN_DATE).TotalMinutes * minuteWidthRatio;
+                            }
 
 
                             if (closestRecord.getSwitchData(switchNumber) == "1")
@@ -114,6 +120,7 @@ namespace TSxpress
                             SolidBrush recordBrush = new SolidBrush(recordColour);
 
                             gfx.FillRectangle(recordBrush, new RectangleF((float)recordXPos, (float)recordYPos, (float)recordWPos, (float)recordHPos));
+                            recordBrush.Dispose();
 
 
                             oldRecord = closestRecord;
@@ -128,6 +135,8 @@ namespace TSxpress
                         }
                         else
                         {
+                            gfx.Dispose();
+                            bmp.Dispose();
                             return new Bitmap(width, height);
                         }
 
@@ -169,6 +178,7 @@ namespace TSxpress
                             SolidBrush recordBrush = new SolidBrush(recordColour);
 
                             gfx.FillRectangle(recordBrush, new RectangleF((float)recordXPos, (float)recordYPos, (float)recordWPos, (float)recordHPos));
+                            recordBrush.Dispose();
 
 
                             oldRecord = record;
