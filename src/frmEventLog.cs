@@ -18,11 +18,11 @@ namespace TSxpress
         {
             lblTitle.Text = "Event Log - Vehicle: " + (DEFAULT_VEHICLE_ID ?? "All") + ", Belmera: " + (DEFAULT_UNIT_ID ?? "All");
 
+            listviewEvents.BeginUpdate();
             try
             {
                 DatabaseConnection db = new DatabaseConnection();
 
-                listviewEvents.BeginUpdate();
                 foreach (EventLogRecord record in db.eventRecords_getAll(DEFAULT_VEHICLE_ID, DEFAULT_UNIT_ID))
                 {
                     listviewEvents.Items.Add(new ListViewItem(new string[] {
@@ -35,12 +35,12 @@ namespace TSxpress
                         record.event_info_4,
                         record.crc_valid == 1 ? "Yes" : "No" }));
                 }
-                listviewEvents.EndUpdate();
             }
             catch
             {
                 MessageBox.Show("ERROR: The event log could not be loaded.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            listviewEvents.EndUpdate();
         }
     }
 }

@@ -64,6 +64,8 @@ namespace TSxpress
             try
             {
                 btnImport.Enabled = false;
+                btnBrowse.Enabled = false;
+                btnClose.Enabled = false;
                 Cursor = Cursors.WaitCursor;
 
                 DataImporter importer = new DataImporter();
@@ -88,6 +90,8 @@ namespace TSxpress
                 MessageBox.Show("ERROR: Something has gone wrong, error code: 100020.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
+            btnBrowse.Enabled = true;
+            btnClose.Enabled = true;
             Cursor = Cursors.Default;
         }
 

@@ -85,7 +85,9 @@ namespace TSxpress
                 }
 
                 lblTitle.AutoSize = true;
+                Font oldTitleFont = lblTitle.Font;
                 lblTitle.Font = new Font(CUSTOM_FONT.Families[0], 24);
+                oldTitleFont.Dispose();
                 lblTitle.Location = new Point(lblTitle.Location.X, (pictureBox2.Size.Height / 2) - (lblTitle.Size.Height / 2) + 5);
             }
             catch { }
@@ -535,9 +537,8 @@ namespace TSxpress
             {
                 if (NEW_TREE_VIEW_NODES != null)
                 {
-                    TreeNode[] arr = new TreeNode[NEW_TREE_VIEW_NODES.Length];
-                    NEW_TREE_VIEW_NODES.CopyTo(arr, 0);
-                    NEW_TREE_VIEW_NODES = null;
+                    // Take the nodes and clear the field in one step, so nodes the worker publishes meanwhile wait for the next tick.
+                    TreeNode[] arr = Interlocked.Exchange(ref NEW_TREE_VIEW_NODES, null);
 
                     treeMain.Nodes.Clear();
                     treeMain.Nodes.AddRange(arr);
@@ -571,9 +572,7 @@ namespace TSxpress
 
                 if (NEW_JOURNEY_DATA != null)
                 {
-                    ListViewItem[] arr = new ListViewItem[NEW_JOURNEY_DATA.Length];
-                    NEW_JOURNEY_DATA.CopyTo(arr, 0);
-                    NEW_JOURNEY_DATA = null;
+                    ListViewItem[] arr = Interlocked.Exchange(ref NEW_JOURNEY_DATA, null);
 
                     listviewMain.Items.Clear();
                     listviewMain.Items.AddRange(arr);
